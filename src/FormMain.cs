@@ -15,7 +15,7 @@ namespace WinSendMms
     {
         #region 方法区
 
-        private static string strSystemPath = Convert.ToString(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\").Remove(0, 6);
+        private static string strSystemPath = Convert.ToString(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\");
 
         public FormMain()
         {
