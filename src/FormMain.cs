@@ -43,14 +43,14 @@ namespace WinSendMms
         /// only, so two inputs with the same name would collide. On any error the message is shown
         /// here and false is returned, and the caller then shows its own message too.
         /// </summary>
-        public bool funcZipFiles(string FileToZip, string ZipedFile)
+        public bool funcZipFiles(string FileToZip, string ZippedFile)
         {
             bool Success = true;
             try
             {
                 //用逗号分隔压缩的文件
                 string[] filenames = FileToZip.Split(',');
-                using (ZipOutputStream s = new ZipOutputStream(File.Create(ZipedFile)))
+                using (ZipOutputStream s = new ZipOutputStream(File.Create(ZippedFile)))
                 {
                     // No Zip64 headers are written, so the archive stays in the classic format and
                     // each entry must stay under its 4 GB limit.
@@ -161,13 +161,13 @@ namespace WinSendMms
             {
                 MMS mms = new MMS();
                 //压缩文件存放目录
-                string zipFloader = strSystemPath + "ZipFiles";
-                if (!Directory.Exists(zipFloader))
+                string zipFolder = strSystemPath + "ZipFiles";
+                if (!Directory.Exists(zipFolder))
                 {
-                    Directory.CreateDirectory(zipFloader);
+                    Directory.CreateDirectory(zipFolder);
                 }
                 //生成压缩文件
-                string zipFullFile = zipFloader + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
+                string zipFullFile = zipFolder + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip";
                 //获得zip压缩文件大小
                 FileInfo zipFileInfo = new FileInfo(zipFullFile);
 
@@ -199,9 +199,9 @@ namespace WinSendMms
                 }
 
                 //彩信信息读取放置到byte[]
-                byte[] contant = new byte[zipFileInfo.Length];
+                byte[] content = new byte[zipFileInfo.Length];
                 FileStream fs = new FileStream(zipFullFile, FileMode.Open);
-                int len = fs.Read(contant, 0, Convert.ToInt32(zipFileInfo.Length));
+                int len = fs.Read(content, 0, Convert.ToInt32(zipFileInfo.Length));
                 fs.Close();
 
                 //账户余额获取
@@ -239,7 +239,7 @@ namespace WinSendMms
                 string strMmsid = "";
                 try
                 {
-                    strMmsid = mms.SendMMS(txtUserName.Text.Trim(), txtPwd.Text.Trim(), txtTitle.Text.Trim(), txtUserNumber.Text.Trim(), contant, intType);
+                    strMmsid = mms.SendMMS(txtUserName.Text.Trim(), txtPwd.Text.Trim(), txtTitle.Text.Trim(), txtUserNumber.Text.Trim(), content, intType);
                 }
                 catch (Exception ex)
                 {
@@ -348,15 +348,14 @@ namespace WinSendMms
         /// <returns>返回Boolean型，True成功、False失败</returns>
         public bool CreateTxtFile(string filePath, string strContent)
         {
-            // The bytes are GB2312 whatever the variable is named. File.Create sits outside the
-            // try, so a file that cannot be opened throws to the caller instead of returning
-            // false.
-            Encoding utf8 = System.Text.Encoding.GetEncoding("GB2312");
+            // File.Create sits outside the try, so a file that cannot be opened throws to the
+            // caller instead of returning false.
+            Encoding gb2312 = System.Text.Encoding.GetEncoding("GB2312");
             FileStream fs = File.Create(filePath);  //根据路径创建文件
 
             try
             {
-                Byte[] info = utf8.GetBytes(strContent);
+                Byte[] info = gb2312.GetBytes(strContent);
                 fs.Write(info, 0, info.Length);
 
                 fs.Close();
