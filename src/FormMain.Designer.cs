@@ -11,8 +11,8 @@ namespace WinSendMms
         private TextBox txtPwd;    
         private Label label1;
         private Label label2;
-        private RadioButton rB1;
-        private RadioButton rB2;
+        private RadioButton rbPwdHidden;
+        private RadioButton rbPwdPlain;
         private Label label3;
         private TextBox txtTitle;
         private Label label4;
@@ -53,8 +53,8 @@ namespace WinSendMms
             this.txtPwd = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.rB1 = new System.Windows.Forms.RadioButton();
-            this.rB2 = new System.Windows.Forms.RadioButton();
+            this.rbPwdHidden = new System.Windows.Forms.RadioButton();
+            this.rbPwdPlain = new System.Windows.Forms.RadioButton();
             this.label3 = new System.Windows.Forms.Label();
             this.txtTitle = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
@@ -107,28 +107,28 @@ namespace WinSendMms
             this.label2.TabIndex = 5;
             this.label2.Text = "密  码：";
             // 
-            // rB1
+            // rbPwdHidden
             // 
-            this.rB1.AutoSize = true;
-            this.rB1.Checked = true;
-            this.rB1.Location = new System.Drawing.Point(103, 95);
-            this.rB1.Name = "rB1";
-            this.rB1.Size = new System.Drawing.Size(47, 16);
-            this.rB1.TabIndex = 6;
-            this.rB1.TabStop = true;
-            this.rB1.Text = "暗码";
-            this.rB1.UseVisualStyleBackColor = true;
-            this.rB1.CheckedChanged += new System.EventHandler(this.rB1_CheckedChanged);
+            this.rbPwdHidden.AutoSize = true;
+            this.rbPwdHidden.Checked = true;
+            this.rbPwdHidden.Location = new System.Drawing.Point(103, 95);
+            this.rbPwdHidden.Name = "rbPwdHidden";
+            this.rbPwdHidden.Size = new System.Drawing.Size(47, 16);
+            this.rbPwdHidden.TabIndex = 6;
+            this.rbPwdHidden.TabStop = true;
+            this.rbPwdHidden.Text = "暗码";
+            this.rbPwdHidden.UseVisualStyleBackColor = true;
+            this.rbPwdHidden.CheckedChanged += new System.EventHandler(this.rbPwdHidden_CheckedChanged);
             // 
-            // rB2
+            // rbPwdPlain
             // 
-            this.rB2.AutoSize = true;
-            this.rB2.Location = new System.Drawing.Point(159, 95);
-            this.rB2.Name = "rB2";
-            this.rB2.Size = new System.Drawing.Size(47, 16);
-            this.rB2.TabIndex = 7;
-            this.rB2.Text = "明码";
-            this.rB2.UseVisualStyleBackColor = true;
+            this.rbPwdPlain.AutoSize = true;
+            this.rbPwdPlain.Location = new System.Drawing.Point(159, 95);
+            this.rbPwdPlain.Name = "rbPwdPlain";
+            this.rbPwdPlain.Size = new System.Drawing.Size(47, 16);
+            this.rbPwdPlain.TabIndex = 7;
+            this.rbPwdPlain.Text = "明码";
+            this.rbPwdPlain.UseVisualStyleBackColor = true;
             // 
             // label3
             // 
@@ -202,8 +202,8 @@ namespace WinSendMms
             this.Controls.Add(this.txtUserNumber);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.txtTitle);
-            this.Controls.Add(this.rB2);
-            this.Controls.Add(this.rB1);
+            this.Controls.Add(this.rbPwdPlain);
+            this.Controls.Add(this.rbPwdHidden);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtPwd);

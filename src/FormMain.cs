@@ -24,11 +24,12 @@ namespace WinSendMms
         }
 
         /// <summary>
-        /// Only rB1 has a handler. Checking rB2 unchecks rB1, which fires this event.
+        /// Only rbPwdHidden has a handler. Checking rbPwdPlain unchecks rbPwdHidden, which fires this
+        /// event.
         /// </summary>
-        private void rB1_CheckedChanged(object sender, EventArgs e)
+        private void rbPwdHidden_CheckedChanged(object sender, EventArgs e)
         {
-            if (rB1.Checked)
+            if (rbPwdHidden.Checked)
             {
                 this.txtPwd.PasswordChar = Convert.ToChar("*");
             }

@@ -23,9 +23,9 @@ namespace WinSendMms.Tests
             using (var driver = new FormDriver())
             {
                 var txtPwd = driver.Get<TextBox>("txtPwd");
-                driver.Get<RadioButton>("rB2").PerformClick();
+                driver.Get<RadioButton>("rbPwdPlain").PerformClick();
                 Assert.Equal('\0', txtPwd.PasswordChar);
-                driver.Get<RadioButton>("rB1").PerformClick();
+                driver.Get<RadioButton>("rbPwdHidden").PerformClick();
                 Assert.Equal('*', txtPwd.PasswordChar);
             }
         }
