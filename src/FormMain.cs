@@ -15,7 +15,7 @@ namespace WinSendMms
     {
         #region 方法区
 
-        private static string strSystemPath = Convert.ToString(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\");
+        private static string strSystemPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
 
         public FormMain()
         {
@@ -31,7 +31,7 @@ namespace WinSendMms
         {
             if (rbPwdHidden.Checked)
             {
-                this.txtPwd.PasswordChar = Convert.ToChar("*");
+                this.txtPwd.PasswordChar = '*';
             }
             else
             {
@@ -202,7 +202,7 @@ namespace WinSendMms
                 //彩信信息读取放置到byte[]
                 byte[] content = new byte[zipFileInfo.Length];
                 FileStream fs = new FileStream(zipFullFile, FileMode.Open);
-                int len = fs.Read(content, 0, Convert.ToInt32(zipFileInfo.Length));
+                fs.Read(content, 0, Convert.ToInt32(zipFileInfo.Length));
                 fs.Close();
 
                 //账户余额获取
@@ -211,7 +211,7 @@ namespace WinSendMms
                 {
                     intCount = mms.GetMMSCount(txtUserName.Text.Trim(), txtPwd.Text.Trim(), intType);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Any exception from the balance call is mapped to -2.
                     intCount = -2;
@@ -303,7 +303,7 @@ namespace WinSendMms
             strContent = strContent + "<body>";
 
             //每页显示的停受时间20000表示20秒
-            strContent = strContent + "<par dur=\"" + Convert.ToString(50000) + "ms\">";
+            strContent = strContent + "<par dur=\"50000ms\">";
             // These src names must match the zip entry names built in funcSendMms, since entries
             // keep only their file names.
             strContent = strContent + "<img src=\"1.gif\" region=\"Image\" />";
@@ -311,13 +311,13 @@ namespace WinSendMms
             strContent = strContent + "</par>";
 
 
-            strContent = strContent + "<par dur=\"" + Convert.ToString(50000) + "ms\">";
+            strContent = strContent + "<par dur=\"50000ms\">";
             strContent = strContent + "<img src=\"2.jpg\" region=\"Image\" />";
             strContent = strContent + "<text src=\"2.txt\" region=\"Text\" />";
             strContent = strContent + "</par>";
 
 
-            strContent = strContent + "<par dur=\"" + Convert.ToString(50000) + "ms\">";
+            strContent = strContent + "<par dur=\"50000ms\">";
             strContent = strContent + "<img src=\"3.jpg\" region=\"Image\" />";
             strContent = strContent + "<text src=\"3.txt\" region=\"Text\" />";
             strContent = strContent + "</par>";
